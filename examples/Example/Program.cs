@@ -1,0 +1,62 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Gartetix.GartetixX.Controls;
+
+namespace Gartetix.GartetixX.Example
+{
+  /// <summary>
+  /// Shows the library's controls on one form: mono Example.exe [image files for the thumbnail gallery]
+  /// </summary>
+  public static class Program
+  {
+    [STAThread]
+    public static void Main(string[] args)
+    {
+      Application.EnableVisualStyles();
+
+      Form form = new Form { Text = "Gartetix controls", ClientSize = new Size(900, 640) };
+      FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+      form.Controls.Add(panel);
+
+      AddFoldPanelButton(panel);
+      AddThumbnailGallery(panel, args);
+
+      Application.Run(form);
+    }
+
+    private static void AddFoldPanelButton(FlowLayoutPanel aPanel)
+    {
+      Label status = new Label { AutoSize = true, Text = "Click the button" };
+      PmFoldPanelButton button = new PmFoldPanelButton();
+      button.ImageList = new DevExpress.Utils.ImageCollection();
+      foreach (Color color in new[] { Color.SteelBlue, Color.Orange, Color.DarkRed })
+      {
+        Bitmap image = new Bitmap(16, 16);
+        using (Graphics canvas = Graphics.FromImage(image))
+          canvas.FillEllipse(new SolidBrush(color), 1, 1, 14, 14);
+        button.ImageList.Images.Add(image);
+      }
+      button.ImageIndex = 0;
+      button.HoverImageIndex = 1;
+      button.PressedImageIndex = 2;
+      button.ScaleButton(2);
+      button.OnButtonClick += sender => status.Text = "Button clicked at " + DateTime.Now.ToLongTimeString();
+      aPanel.Controls.Add(button);
+      aPanel.Controls.Add(status);
+      aPanel.SetFlowBreak(status, true);
+    }
+
+    private static void AddThumbnailGallery(FlowLayoutPanel aPanel, string[] aImageFiles)
+    {
+      PmImageGallery gallery = new PmImageGallery { Size = new Size(600, 300), BackColor = Color.White };
+      foreach (string file in aImageFiles)
+        gallery.Items.Add(new Uri(System.IO.Path.GetFullPath(file)).AbsoluteUri).LoadFromSource();
+      if (aImageFiles.Length == 0)
+        gallery.Items.Add("file:///no/image/given");
+      gallery.MouseWheel += (sender, e) => gallery.ScrollYOffset -= e.Delta / 4;
+      aPanel.Controls.Add(gallery);
+      aPanel.SetFlowBreak(gallery, true);
+    }
+  }
+}
