@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraLayout (DevExpress is served by no registry here).
-// COMPILE-ONLY SKELETON: issue 5 makes it lay out.
+// The controls keep the Location/Size the Designer gives them, which already fit their items' bounds.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -73,6 +73,7 @@ namespace DevExpress.XtraLayout
     public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
   }
 
+  /// <summary>Hosts the layout's controls where the Designer puts them; Root describes the items.</summary>
   public class LayoutControl : Control, ISupportInitialize, IStyleController
   {
     public LayoutControlGroup Root { get; set; }

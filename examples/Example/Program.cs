@@ -21,6 +21,7 @@ namespace Gartetix.GartetixX.Example
 
       AddFoldPanelButton(panel);
       AddThumbnailGallery(panel, args);
+      AddTextBlockSelector(panel);
 
       Application.Run(form);
     }
@@ -57,6 +58,22 @@ namespace Gartetix.GartetixX.Example
       gallery.MouseWheel += (sender, e) => gallery.ScrollYOffset -= e.Delta / 4;
       aPanel.Controls.Add(gallery);
       aPanel.SetFlowBreak(gallery, true);
+    }
+
+    private static void AddTextBlockSelector(FlowLayoutPanel aPanel)
+    {
+      DevExpress.XtraRichEdit.RichEditControl richEdit = new DevExpress.XtraRichEdit.RichEditControl { Size = new Size(600, 120), Text = "Dear ,\r\nthe text blocks go where the caret is." };
+      DevExpress.XtraBars.PopupControlContainer popup = new DevExpress.XtraBars.PopupControlContainer();
+      TextBlockSelector selector = new TextBlockSelector(popup, richEdit);
+      popup.Size = selector.Size;
+      selector.Dock = DockStyle.Fill;
+      popup.Controls.Add(selector);
+      selector.LoadTextBlockList();
+      Button button = new Button { AutoSize = true, Text = "Text blocks..." };
+      button.Click += (sender, e) => popup.ShowPopup(button.PointToScreen(new Point(0, button.Height)));
+      aPanel.Controls.Add(button);
+      aPanel.SetFlowBreak(button, true);
+      aPanel.Controls.Add(richEdit);
     }
   }
 }
