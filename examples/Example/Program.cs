@@ -21,6 +21,7 @@ namespace Gartetix.GartetixX.Example
 
       AddFoldPanelButton(panel);
       AddThumbnailGallery(panel, args);
+      AddDetailScrollBar(panel);
 
       Application.Run(form);
     }
@@ -57,6 +58,30 @@ namespace Gartetix.GartetixX.Example
       gallery.MouseWheel += (sender, e) => gallery.ScrollYOffset -= e.Delta / 4;
       aPanel.Controls.Add(gallery);
       aPanel.SetFlowBreak(gallery, true);
+    }
+
+    private static void AddDetailScrollBar(FlowLayoutPanel aPanel)
+    {
+      // A tall page preview: text lines with a coloured picture now and then.
+      Bitmap page = new Bitmap(36, 1200);
+      using (Graphics canvas = Graphics.FromImage(page))
+      {
+        canvas.Clear(Color.White);
+        for (int top = 10; top < page.Height; top += 8)
+        {
+          if (top % 240 < 8)
+          {
+            canvas.FillRectangle(new SolidBrush(Color.FromArgb(top % 256, 120, 200)), 4, top, 28, 60);
+            top += 64;
+          }
+          canvas.FillRectangle(Brushes.DimGray, 4, top, 8 + top * 7 % 21, 3);
+        }
+      }
+      PmDetailScrollBar scrollBar = new PmDetailScrollBar { Size = new Size(48, 260), BackgroundImage = page };
+      scrollBar.Maximum = 999;
+      scrollBar.LargeChange = 100;
+      scrollBar.Value = 300;
+      aPanel.Controls.Add(scrollBar);
     }
   }
 }
