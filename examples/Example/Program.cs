@@ -21,6 +21,7 @@ namespace Gartetix.GartetixX.Example
 
       AddFoldPanelButton(panel);
       AddThumbnailGallery(panel, args);
+      AddDetailScrollBar(panel);
       AddTextBlockSelector(panel);
 
       Application.Run(form);
@@ -74,6 +75,30 @@ namespace Gartetix.GartetixX.Example
       aPanel.Controls.Add(button);
       aPanel.SetFlowBreak(button, true);
       aPanel.Controls.Add(richEdit);
+    }
+
+    private static void AddDetailScrollBar(FlowLayoutPanel aPanel)
+    {
+      // A tall page preview: text lines with a coloured picture now and then.
+      Bitmap page = new Bitmap(36, 1200);
+      using (Graphics canvas = Graphics.FromImage(page))
+      {
+        canvas.Clear(Color.White);
+        for (int top = 10; top < page.Height; top += 8)
+        {
+          if (top % 240 < 8)
+          {
+            canvas.FillRectangle(new SolidBrush(Color.FromArgb(top % 256, 120, 200)), 4, top, 28, 60);
+            top += 64;
+          }
+          canvas.FillRectangle(Brushes.DimGray, 4, top, 8 + top * 7 % 21, 3);
+        }
+      }
+      PmDetailScrollBar scrollBar = new PmDetailScrollBar { Size = new Size(48, 260), BackgroundImage = page };
+      scrollBar.Maximum = 999;
+      scrollBar.LargeChange = 100;
+      scrollBar.Value = 300;
+      aPanel.Controls.Add(scrollBar);
     }
   }
 }
