@@ -21,6 +21,7 @@ namespace Gartetix.GartetixX.Example
 
       AddFoldPanelButton(panel);
       AddThumbnailGallery(panel, args);
+      AddSortableGallery(panel);
 
       Application.Run(form);
     }
@@ -57,6 +58,22 @@ namespace Gartetix.GartetixX.Example
       gallery.MouseWheel += (sender, e) => gallery.ScrollYOffset -= e.Delta / 4;
       aPanel.Controls.Add(gallery);
       aPanel.SetFlowBreak(gallery, true);
+    }
+
+    private static void AddSortableGallery(FlowLayoutPanel aPanel)
+    {
+      SortableGalleryControl gallery = new SortableGalleryControl { Size = new Size(660, 200) };
+      DevExpress.XtraBars.Ribbon.GalleryItemGroup group = new DevExpress.XtraBars.Ribbon.GalleryItemGroup { Caption = "Drag to sort, Delete to remove, double-click a text to edit it" };
+      Color[] colors = { Color.SteelBlue, Color.Orange, Color.DarkRed, Color.SeaGreen, Color.MediumPurple };
+      for (int i = 0; i < colors.Length; i++)
+      {
+        Bitmap image = new Bitmap(48, 48);
+        using (Graphics canvas = Graphics.FromImage(image))
+          canvas.FillRectangle(new SolidBrush(colors[i]), 4, 4, 40, 40);
+        group.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = "Item " + (i + 1), Description = colors[i].Name, Image = image });
+      }
+      gallery.Gallery.Groups.Add(group);
+      aPanel.Controls.Add(gallery);
     }
   }
 }
