@@ -15,13 +15,14 @@ namespace Gartetix.GartetixX.Example
     {
       Application.EnableVisualStyles();
 
-      Form form = new Form { Text = "Gartetix controls", ClientSize = new Size(900, 640) };
+      Form form = new Form { Text = "Gartetix controls", ClientSize = new Size(960, 820) };
       FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
       form.Controls.Add(panel);
 
       AddFoldPanelButton(panel);
       AddThumbnailGallery(panel, args);
       AddDetailScrollBar(panel);
+      AddSortableGallery(panel);
       AddTextBlockSelector(panel);
 
       Application.Run(form);
@@ -51,7 +52,7 @@ namespace Gartetix.GartetixX.Example
 
     private static void AddThumbnailGallery(FlowLayoutPanel aPanel, string[] aImageFiles)
     {
-      PmImageGallery gallery = new PmImageGallery { Size = new Size(600, 300), BackColor = Color.White };
+      PmImageGallery gallery = new PmImageGallery { Size = new Size(600, 170), BackColor = Color.White };
       foreach (string file in aImageFiles)
         gallery.Items.Add(new Uri(System.IO.Path.GetFullPath(file)).AbsoluteUri).LoadFromSource();
       if (aImageFiles.Length == 0)
@@ -99,6 +100,23 @@ namespace Gartetix.GartetixX.Example
       scrollBar.LargeChange = 100;
       scrollBar.Value = 300;
       aPanel.Controls.Add(scrollBar);
+    }
+
+    private static void AddSortableGallery(FlowLayoutPanel aPanel)
+    {
+      SortableGalleryControl gallery = new SortableGalleryControl { Size = new Size(660, 200) };
+      DevExpress.XtraBars.Ribbon.GalleryItemGroup group = new DevExpress.XtraBars.Ribbon.GalleryItemGroup { Caption = "Drag to sort, Delete to remove, double-click a text to edit it" };
+      Color[] colors = { Color.SteelBlue, Color.Orange, Color.DarkRed, Color.SeaGreen, Color.MediumPurple };
+      for (int i = 0; i < colors.Length; i++)
+      {
+        Bitmap image = new Bitmap(48, 48);
+        using (Graphics canvas = Graphics.FromImage(image))
+          canvas.FillRectangle(new SolidBrush(colors[i]), 4, 4, 40, 40);
+        group.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = "Item " + (i + 1), Description = colors[i].Name, Image = image });
+      }
+      gallery.Gallery.Groups.Add(group);
+      aPanel.Controls.Add(gallery);
+      aPanel.SetFlowBreak(gallery, true);
     }
   }
 }
