@@ -16,6 +16,14 @@ namespace DevExpress.XtraEditors
       return GetItemText(Items[index]);
     }
 
+    /// <summary>As in DevExpress, a list that has items starts with the first one selected.</summary>
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      if (SelectedIndex < 0 && Items.Count > 0)
+        SelectedIndex = 0;
+    }
+
     protected override void OnMouseDown(MouseEventArgs e)
     {
       base.OnMouseDown(e);
