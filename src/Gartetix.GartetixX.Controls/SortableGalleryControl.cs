@@ -35,7 +35,7 @@ namespace Gartetix.GartetixX.Controls
         {
             DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo info = Gallery.GetTextItemInfo(e.Item);
             Point pt = PointToClient(Cursor.Position);
-            if (!info.TextBounds.Contains(pt) && !info.DescriptionBounds.Contains(pt))
+            if (!info.CaptionBounds.Contains(pt) && !info.DescriptionBounds.Contains(pt))
                 return;
 
             if (info.CaptionBounds.Contains(pt))
@@ -164,6 +164,7 @@ namespace Gartetix.GartetixX.Controls
                 Math.Abs(e.Location.Y - downPoint.Y) > SystemInformation.DragSize.Height)
             {
                 DoDragDrop(selectedItem, DragDropEffects.Move);
+                downPoint = InvalidPoint;
             }
         }
 

@@ -141,5 +141,30 @@ namespace Gartetix.GartetixX.Controls.Tests
       Assert.Equal("A", a.Caption);
       Assert.Null(Editor());
     }
+
+    [Fact]
+    public void AfterADragEndsWithoutADropAPlainMoveStartsNoOtherDrag()
+    {
+      // Mono's drag loop runs what is invoked on the form: count each loop there and end it with a posted left button up.
+      Assembly winForms = typeof(Control).Assembly;
+      MethodInfo post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null,
+        new[] { typeof(IntPtr), winForms.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null);
+      int drags = 0;
+      Action countAndEndDrag = () =>
+      {
+        drags++;
+        post.Invoke(null, new object[] { _gallery.Client.Handle, 0x202, IntPtr.Zero, IntPtr.Zero });
+      };
+      Point b = Middle(Bounds("B"));
+      Press(b, 1);
+      _form.BeginInvoke(countAndEndDrag);
+      Send(_gallery.Client, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, b.X + 40, b.Y, 0));
+      Assert.Equal(1, drags);
+
+      _form.BeginInvoke(countAndEndDrag);
+      Send(_gallery.Client, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, b.X + 60, b.Y, 0));
+      Assert.Equal(1, drags);
+      Application.DoEvents();
+    }
   }
 }
