@@ -164,7 +164,7 @@ namespace Gartetix.GartetixX.Controls.Tests
       _form.BeginInvoke(countAndEndDrag);
       Send(_gallery.Client, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, b.X + 60, b.Y, 0));
       Assert.Equal(1, drags);
-      Application.DoEvents();
+      Application.DoEvents(); // runs the invocation left pending, before the form is disposed
     }
   }
 }
