@@ -93,11 +93,11 @@ namespace Gartetix.GartetixX.Controls
         Rectangle targetBounds = e.Bounds;
         targetBounds.Inflate(-6, 0);
 
-        int imgHeight = ((GraphicsInfoArgs)e).Bounds.Height;
+        int imgHeight = e.Bounds.Height;
         int screenHeight = _scrollbar.GetHeight() - 2 * SystemInformation.VerticalScrollBarArrowHeight - imgHeight;
-        int thumbTop = ((GraphicsInfoArgs)e).Bounds.Top - SystemInformation.VerticalScrollBarArrowHeight;
+        int thumbTop = e.Bounds.Top - SystemInformation.VerticalScrollBarArrowHeight;
 
-        float ratio = (float)(_backgroundImage.Height - imgHeight) / (float)screenHeight;
+        float ratio = (float)(_backgroundImage.Height - imgHeight) / screenHeight;
         int imageTop = (int)(thumbTop * ratio);
 
         Rectangle sourceBounds = new Rectangle(0, imageTop, _backgroundImage.Width, imgHeight);
@@ -138,12 +138,12 @@ namespace Gartetix.GartetixX.Controls
             int arrowHeight = SystemInformation.VerticalScrollBarArrowHeight;
 
             int viewHeight = e.ScrollBar.GetHeight() - (arrowHeight * 2);
-            float ratio = (float)_backgroundImage.Height / (float)viewHeight;
+            float ratio = (float)_backgroundImage.Height / viewHeight;
 
             Rectangle sourceBounds = new Rectangle(0, (int)((bounds.Top - arrowHeight) * ratio), _backgroundImage.Width, (int)((bounds.Height) * ratio));
 
             // Draw the image onto the form
-            XPaint.Graphics.DrawImage(((GraphicsInfoArgs)e).Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
+            XPaint.Graphics.DrawImage(e.Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
         }
 
         private void DrawLoupedScrollArea(ScrollBarInfoArgs e, Rectangle bounds, ImageAttributes attributes)
@@ -154,12 +154,12 @@ namespace Gartetix.GartetixX.Controls
             int arrowHeight = SystemInformation.VerticalScrollBarArrowHeight;
 
             int viewHeight = e.ScrollBar.GetHeight() - (arrowHeight * 2);
-            float ratio = (float)_backgroundImage.Height / (float)viewHeight;
+            float ratio = (float)_backgroundImage.Height / viewHeight;
 
             Rectangle sourceBounds = new Rectangle(0, (int)((bounds.Top - arrowHeight) * ratio), _backgroundImage.Width, (int)((bounds.Height) * ratio));
 
             // Draw the image onto the form
-            XPaint.Graphics.DrawImage(((GraphicsInfoArgs)e).Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
+            XPaint.Graphics.DrawImage(e.Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
         }
 
         private void DrawMovedScrollArea(ScrollBarInfoArgs e, Rectangle bounds, ImageAttributes attributes)
@@ -174,7 +174,7 @@ namespace Gartetix.GartetixX.Controls
             int screenHeight = e.ScrollBar.GetHeight() - (2 * arrowHeight) - thumbHeight;
             int thumbTop = e.ThumbButtonBounds.Top - arrowHeight;
 
-            float ratio = (float)(_backgroundImage.Height - thumbHeight) / (float)screenHeight;
+            float ratio = (float)(_backgroundImage.Height - thumbHeight) / screenHeight;
             int imageTop = (int)(thumbTop * ratio);
 
             Rectangle sourceBounds;
@@ -190,7 +190,7 @@ namespace Gartetix.GartetixX.Controls
             }
 
             // Draw the image onto the form
-            XPaint.Graphics.DrawImage(((GraphicsInfoArgs)e).Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
+            XPaint.Graphics.DrawImage(e.Graphics, _backgroundImage, targetBounds, sourceBounds.Left, sourceBounds.Top, sourceBounds.Width, sourceBounds.Height, GraphicsUnit.Pixel, attributes);
         }
 
         protected override void DrawNormalScrollArea(ScrollBarInfoArgs e, Rectangle bounds, bool isInc)

@@ -169,13 +169,13 @@ namespace Gartetix.GartetixX.Controls
         private void pictureBoxIcon_Click(object sender, EventArgs e)
         {
             if (OnButtonClick != null)
-                OnButtonClick((PmFoldPanelButton)this);
+                OnButtonClick(this);
         }
 
         private void pictureBoxIcon_Hover(object sender, EventArgs e)
         {
             if (OnButtonHover != null)
-                OnButtonHover((PmFoldPanelButton)this);
+                OnButtonHover(this);
         }
 
         protected override void Dispose(bool disposing)
