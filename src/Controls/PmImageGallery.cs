@@ -92,9 +92,6 @@ namespace Gartetix.GartetixX.Controls
       int itemMargin = 10;
       int shadeDepth = 3;
 
-      // The number of items to be displayed
-      int numItems = _items.Count;
-
       GetItemsHeight();
 
       // Initialize the x and y of where the image will be drawn
